@@ -74,6 +74,7 @@ namespace MGameFramework.Utils
 
         public static void WriteDebugLog(string message)
         {
+            WriteLog(LogType.MyDebug, string.Empty, message);
         }
 
         public static void WriteErrLog(string RoleName, string TaskName, string message)
@@ -159,9 +160,7 @@ namespace MGameFramework.Utils
         public static void WriteRunLog(string message)
         {
             string file = RunLogFile();
-            // The single argument fills the task column and the third column is empty, so the line
-            // ends with a tab.
-            message = string.Format("{0}\t{1}\t{2}", DateTime.Now.ToString("HH时mm分ss秒ffff"), message, "");
+            message = string.Format("{0}\t{1}\t{2}", DateTime.Now.ToString("HH时mm分ss秒ffff"), "", message);
             ShareWrite(file, message);
         }
 

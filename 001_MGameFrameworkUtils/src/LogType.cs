@@ -1,0 +1,12 @@
+namespace MGameFramework.Utils
+{
+    public enum LogType
+    {
+        Send,
+        Recv,
+        Err,
+        MyDebug,
+        Other,
+        Run
+    }
+}
