@@ -90,12 +90,13 @@ namespace MBox.TaoBao.TService.Stub
 
         private string AddRecharge(string userName, string number)
         {
+            userName = userName ?? string.Empty;
             lock (rechargeLogs)
             {
                 List<string> log;
-                if (!rechargeLogs.TryGetValue(userName ?? string.Empty, out log))
+                if (!rechargeLogs.TryGetValue(userName, out log))
                 {
-                    rechargeLogs[userName ?? string.Empty] = log = new List<string>();
+                    rechargeLogs[userName] = log = new List<string>();
                 }
                 log.Add(number + "\tunpaid");
             }
