@@ -79,20 +79,23 @@ namespace MGameFramework.Utils
 
         public static void WriteErrLog(string RoleName, string TaskName, string message)
         {
-            try
+            lock (lockObj)
             {
-                // Per-role daily error file, separate from the undated-by-role file used by
-                // WriteErrLog(ModelName, message). FileShare.Write admits other writers, but a
-                // reader opening the file meanwhile is refused.
-                FileStream stream = new FileStream(Path.Combine(LogPath, RoleName + "-" + DateTime.Now.ToString("yyyy年MM月dd日") + "-Err.txt"), FileMode.Append, FileAccess.Write, FileShare.Write);
-                StreamWriter writer = new StreamWriter(stream, Encoding.Default);
-                message = string.Format("{0}\t{1}\t{2}", DateTime.Now.ToString("HH时mm分ss秒ffff"), TaskName, message);
-                writer.WriteLine(message);
-                writer.Close();
-                stream.Close();
-            }
-            catch
-            {
+                try
+                {
+                    // Per-role daily error file, separate from the undated-by-role file used by
+                    // WriteErrLog(ModelName, message). FileShare.Write admits other writers, but a
+                    // reader opening the file meanwhile is refused.
+                    FileStream stream = new FileStream(Path.Combine(LogPath, RoleName + "-" + DateTime.Now.ToString("yyyy年MM月dd日") + "-Err.txt"), FileMode.Append, FileAccess.Write, FileShare.Write);
+                    StreamWriter writer = new StreamWriter(stream, Encoding.Default);
+                    message = string.Format("{0}\t{1}\t{2}", DateTime.Now.ToString("HH时mm分ss秒ffff"), TaskName, message);
+                    writer.WriteLine(message);
+                    writer.Close();
+                    stream.Close();
+                }
+                catch
+                {
+                }
             }
         }
 
@@ -185,17 +188,20 @@ namespace MGameFramework.Utils
 
         public static void WriteTaskLog(string RoleName, string TaskName, string message)
         {
-            try
+            lock (lockObj)
             {
-                FileStream stream = new FileStream(TaskLogFile(RoleName), FileMode.Append, FileAccess.Write, FileShare.Write);
-                StreamWriter writer = new StreamWriter(stream, Encoding.Default);
-                message = string.Format("{0}\t{1}\t{2}", DateTime.Now.ToString("HH时mm分ss秒ffff"), TaskName, message);
-                writer.WriteLine(message);
-                writer.Close();
-                stream.Close();
-            }
-            catch
-            {
+                try
+                {
+                    FileStream stream = new FileStream(TaskLogFile(RoleName), FileMode.Append, FileAccess.Write, FileShare.Write);
+                    StreamWriter writer = new StreamWriter(stream, Encoding.Default);
+                    message = string.Format("{0}\t{1}\t{2}", DateTime.Now.ToString("HH时mm分ss秒ffff"), TaskName, message);
+                    writer.WriteLine(message);
+                    writer.Close();
+                    stream.Close();
+                }
+                catch
+                {
+                }
             }
         }
 
@@ -205,16 +211,19 @@ namespace MGameFramework.Utils
         /// </summary>
         public static void ShareWrite(string file, string content)
         {
-            try
+            lock (lockObj)
             {
-                FileStream stream = new FileStream(file, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
-                StreamWriter writer = new StreamWriter(stream, Encoding.Default);
-                writer.WriteLine(content);
-                writer.Close();
-                stream.Close();
-            }
-            catch
-            {
+                try
+                {
+                    FileStream stream = new FileStream(file, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                    StreamWriter writer = new StreamWriter(stream, Encoding.Default);
+                    writer.WriteLine(content);
+                    writer.Close();
+                    stream.Close();
+                }
+                catch
+                {
+                }
             }
         }
 

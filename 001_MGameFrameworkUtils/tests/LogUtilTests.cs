@@ -3,6 +3,7 @@ namespace MGameFramework.Utils.Tests
     using System;
     using System.IO;
     using System.Linq;
+    using System.Threading.Tasks;
     using Xunit;
 
     public class LogUtilTests
@@ -74,6 +75,16 @@ namespace MGameFramework.Utils.Tests
             LogUtil.ShareWrite(file, "first");
             LogUtil.ShareWrite(file, "second");
             Assert.Equal(new[] { "first", "second" }, File.ReadAllLines(file));
+        }
+
+        [Fact]
+        public void LogsFromManyThreadsKeepEveryLine()
+        {
+            string role = Marker(), file = Path.Combine(LogUtil.LogPath, role + ".txt");
+            string[] lines = Enumerable.Range(0, 2000).Select(i => "line " + i).ToArray();
+            Parallel.ForEach(lines, line => { LogUtil.ShareWrite(file, line); LogUtil.WriteTaskLog(role, "", line); });
+            Assert.Equal(lines.OrderBy(l => l), File.ReadAllLines(file).OrderBy(l => l));
+            Assert.Equal(lines.OrderBy(l => l), Lines(role + "-" + Day + "-Task.txt", "line").Select(l => l.Last()).OrderBy(l => l));
         }
     }
 }
