@@ -50,9 +50,8 @@ namespace MGameFramework.Utils
                     {
                         byte[] buffer = new byte[stream.Length];
                         stream.Read(buffer, 0, buffer.Length);
-                        string str = Encoding.UTF8.GetString(buffer);
                         info.Id = id;
-                        info.Content = str;
+                        info.Content = Encoding.UTF8.GetString(buffer);
                         info.HashValue = CRC.CRC16String(buffer);
                     }
                     return info;
